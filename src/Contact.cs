@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel.DataAnnotations;
+using System.Net.Mail;
 
 namespace ValleRex.Models
 {
@@ -27,11 +29,19 @@ namespace ValleRex.Models
         [StringLength(20, MinimumLength = 10, ErrorMessage = "Reason must be between 10 and 20 characters")]
         public string Reason { get; set; }
         /// <summary>
-        /// Always returns the same failure text and sends nothing, so callers must not treat the
-        /// result as a delivery confirmation.
+        /// Mails the contact through the SMTP server in SMTP_HOST to MAIL_TO and says whether it was sent.
         /// </summary>
         public string SendMail()
         {
+            try
+            {
+                using var client = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST"), 25);
+                client.Send(Email, Environment.GetEnvironmentVariable("MAIL_TO"), Subject, Name + "\n" + Reason);
+                return "Mail sent";
+            }
+            catch
+            {
+            }
             return "Mail not sent, please contact IT Support";
         }
 
